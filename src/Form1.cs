@@ -79,6 +79,7 @@ namespace Spring1
             // A width of 1/cx0 in world units comes out as about one pixel after scaling.
             Pen dashPen = new Pen(Color.Gray, 1 / cx0);
             g.DrawLine(dashPen, 0, ymax0, 0, -ymax0);
+            dashPen.Dispose();
 
             DrawSpring(g);
         }
@@ -153,6 +154,7 @@ namespace Spring1
             {
                 g.DrawLine(S1Pen, xs[j], -1f, xs[j], 1f);
             }
+            S1Pen.Dispose();
         }
 
         private void pictureBox1_Paint(object sender, PaintEventArgs e)
@@ -181,6 +183,7 @@ namespace Spring1
             g.DrawLine(dashPen, l, -ymax, l, ymax);
             g.DrawLine(dashPen, 2*l, -ymax, 2 * l, ymax);
             g.DrawLine(dashPen, xmin, 0, xmax , 0);
+            dashPen.Dispose();
             Display(g);
         }
 
@@ -242,6 +245,7 @@ namespace Spring1
             penA.Color = Color.Black;
             penA.Width = 2f / cx;
             g.DrawLines(penA, Pbold);
+            penA.Dispose();
         }
 
         private void buttonExe_Click(object sender, EventArgs e)
