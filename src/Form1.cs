@@ -88,7 +88,7 @@ namespace Spring1
         {
             // The stretch boundary moves from x=l back to 0 during the first phase, then out
             // again, and so on; each branch below picks a phase by xOffset.
-            float xOffset = 1*t;//右固定端の右方向への移動量
+            float xOffset = c * t;//右固定端の右方向への移動量
             float d = l / nDiv;  //ばねの自然長の等分分割した長さ
 
             xs[0] = 0f;
@@ -189,7 +189,7 @@ namespace Spring1
 
         private void Display(Graphics g)
         {
-            float xOffset = 1*(float) t;//右固定端の右方向への移動量
+            float xOffset = c * t;//右固定端の右方向への移動量
             // The incident wave (blue) is drawn moving left and its reflection (orange) moving
             // right, with peaks of +/-a2 every 2*l; the end points are far enough out to fill the
             // window at any xOffset.
